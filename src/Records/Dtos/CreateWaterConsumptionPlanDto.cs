@@ -1,0 +1,20 @@
+using System;
+using Volo.Abp.Application.Dtos;
+
+namespace Zalvotia.Ics.WaterConsumption.Records.Dtos;
+
+/// <summary>
+/// 添加/编辑用水计划
+/// </summary>
+[Serializable]
+public class CreateWaterConsumptionPlanDto
+{
+	/// <inheritdoc cref="WaterConsumptionPlan.ClientId"/>
+	public Guid ClientId { get; set; }
+
+	/// <inheritdoc cref="WaterConsumptionPlan.PlantTime"/>
+	public DateTime PlantTime { get; set; }
+
+	/// <inheritdoc cref="WaterConsumptionPlan.Value"/>
+	public double Value { get; set; }
+}
