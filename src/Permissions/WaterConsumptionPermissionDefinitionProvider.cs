@@ -1,7 +1,6 @@
 using Zalvotia.Ics.WaterConsumption.Localization;
 using Volo.Abp.Authorization.Permissions;
 using Volo.Abp.Localization;
-using Volo.Abp.MultiTenancy;
 
 namespace Zalvotia.Ics.WaterConsumption.Permissions;
 
