@@ -69,28 +69,22 @@ namespace Volo.Abp.Authorization.Permissions
 	}
 
 	/// <summary>
-	/// Runs every registered provider once and keeps the groups in the order they were defined.
+	/// Runs every registered provider once, when the application first asks for it, and keeps the groups in the order they were defined.
 	/// </summary>
 	public class PermissionDefinitionManager : IPermissionDefinitionContext, ISingletonDependency
 	{
-		private readonly IEnumerable<IPermissionDefinitionProvider> _providers;
-		private List<PermissionGroupDefinition> _groups;
+		private readonly List<PermissionGroupDefinition> _groups = new();
 
 		public PermissionDefinitionManager(IEnumerable<IPermissionDefinitionProvider> providers)
 		{
-			_providers = providers;
+			foreach (var provider in providers)
+			{
+				provider.Define(this);
+			}
 		}
 
 		public IReadOnlyList<PermissionGroupDefinition> GetGroups()
 		{
-			if (_groups == null)
-			{
-				_groups = new();
-				foreach (var provider in _providers)
-				{
-					provider.Define(this);
-				}
-			}
 			return _groups;
 		}
 
